@@ -17,7 +17,7 @@ namespace LightCutterExpansion
 			
 		public void SaveToDesktop()
 		{	
-			var image = My.MyProject.Computer.Clipboard.GetImage();
+			using var image = My.MyProject.Computer.Clipboard.GetImage();
 			// With no image on the clipboard this returns quietly and writes no file.
 			if (image == null) {
 				return;
