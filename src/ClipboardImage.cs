@@ -23,21 +23,21 @@ namespace LightCutterExpansion
 				return;
 			}
 			// The first try has no counter, so the name looks like "yyyyMMdd HHmmss.png".
-			var Path = System.IO.Path.Combine(My.MyProject.Computer.FileSystem.SpecialDirectories.Desktop, DateTime.Now.ToString("yyyyMMdd HHmmss") + ".png");
+			var path = Path.Combine(My.MyProject.Computer.FileSystem.SpecialDirectories.Desktop, DateTime.Now.ToString("yyyyMMdd HHmmss") + ".png");
 			
 			int i = 0;
-			while (File.Exists(Path))
+			while (File.Exists(path))
 			{
 				//重複除け
 				i += 1;
 				// The counter starts at 1, giving "yyyyMMdd HHmmss(1).png", then (2) and so on.
-				Path = System.IO.Path.Combine(My.MyProject.Computer.FileSystem.SpecialDirectories.Desktop, DateTime.Now.ToString("yyyyMMdd HHmmss") + "(" + i + ").png");
+				path = Path.Combine(My.MyProject.Computer.FileSystem.SpecialDirectories.Desktop, DateTime.Now.ToString("yyyyMMdd HHmmss") + "(" + i + ").png");
 				//無限ループ防止
 				if (i > 10000) {
 					return;
 				}
 			}
-			image.Save(Path, System.Drawing.Imaging.ImageFormat.Png);
+			image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
 		}
 
 		/// <summary>
